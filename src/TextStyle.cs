@@ -228,7 +228,7 @@ namespace MSN_Pseudo_Couleur
                         res = TextLen;
                     }
                     // This keeps at least one segment, even if the room left is zero or below.
-                    if (res == 0)
+                    if (res < 1)
                         res = 1;
                     return res;
                 }
