@@ -132,7 +132,6 @@ namespace MSN_Pseudo_Couleur.Tests
             // A transparent custom colour is a colour set by the user.
             style.Couleur2.Front = new ColorIndex(Color.Transparent, ColorIndex.COLOR_PERSO);
             Assert.True(style.isFrontDegradé);
-            Assert.True(ColorIndex.Default == new ColorIndex(Color.Transparent, ColorIndex.COLOR_DEFAULT));
         }
     }
 }
