@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
-using MSN_Pseudo_Couleur;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]

@@ -25,11 +25,6 @@ namespace MSN_Pseudo_Couleur.Tests
             return style;
         }
 
-        private static Color FrontOf(ColorText colour)
-        {
-            return colour.Front.Color;
-        }
-
         [Fact]
         public void ComposesTheNicknameFromCharactersAndSmileysInItsDecoration()
         {
@@ -56,9 +51,9 @@ namespace MSN_Pseudo_Couleur.Tests
             // (40 - 10) / 9 = 3 segments of 3, 3 and 4 characters, from red to blue.
             Assert.Equal(3, style.Degrader_NbColor);
             Assert.Equal(new[] { 3, 3, 4, 0 }, new[] { 0, 1, 2, 3 }.Select(style.Degrader_ColorBlockSize));
-            Assert.Equal(Red.Color, FrontOf(style.Degrader(0)));
-            Assert.Equal(Color.FromArgb(128, 0, 127), FrontOf(style.Degrader(1)));
-            Assert.Equal(Blue.Color, FrontOf(style.Degrader(2)));
+            Assert.Equal(Red.Color, style.Degrader(0).Front.Color);
+            Assert.Equal(Color.FromArgb(128, 0, 127), style.Degrader(1).Front.Color);
+            Assert.Equal(Blue.Color, style.Degrader(2).Front.Color);
             Assert.True(style.Degrader(1).Back.isDefault);
             Assert.Null(style.Degrader(3));
             Assert.Null(style.Degrader(-1));
