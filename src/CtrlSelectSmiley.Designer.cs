@@ -19,7 +19,7 @@ namespace MSN_Pseudo_Couleur
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CtrlSelectSmiley));
-            lstSmiley = new System.Windows.Forms.ImageList(this.components);
+            lstSmiley = new System.Windows.Forms.ImageList();
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
             this.SuspendLayout();

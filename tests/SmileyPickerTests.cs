@@ -68,6 +68,8 @@ namespace MSN_Pseudo_Couleur.Tests
         [Fact]
         public void LooksUpSmileysByShortcutAndIndex()
         {
+            // Disposing a newer picker leaves the shared image list to the pickers still in use.
+            new CtrlSelectSmiley().Dispose();
             Assert.Equal(79, CtrlSelectSmiley.ShorcutList.Count);
             Assert.Equal("(xx)", CtrlSelectSmiley.ShorcutList[78]);
             Assert.Equal("8-)", picker.getShorcut(23));
