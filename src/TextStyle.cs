@@ -282,15 +282,15 @@ namespace MSN_Pseudo_Couleur
             }
             else
             {
-                ColorIndex couleur;
+                ColorIndex front;
                 // If only one of the two front colours is set, that colour is used on every
                 // segment.
                 if (Couleur1.Front.isDefault)
-                    couleur = Couleur2.Front;
+                    front = Couleur2.Front;
                 else if (Couleur2.Front.isDefault)
-                    couleur = Couleur1.Front;
+                    front = Couleur1.Front;
                 else if (numero_segment == 0)
-                    couleur = couleur1.Front;
+                    front = couleur1.Front;
                 else
                 {
                     // This is linear interpolation: segment k of nb goes from colour 1 at 0 to
@@ -299,23 +299,23 @@ namespace MSN_Pseudo_Couleur
                     int aR = numero_segment * (Couleur2.Front.Color.R - Couleur1.Front.Color.R) / (nb - 1) + Couleur1.Front.Color.R;
                     int aG = numero_segment * (Couleur2.Front.Color.G - Couleur1.Front.Color.G) / (nb - 1) + Couleur1.Front.Color.G;
                     int aB = numero_segment * (Couleur2.Front.Color.B - Couleur1.Front.Color.B) / (nb - 1) + Couleur1.Front.Color.B;
-                    couleur = new ColorIndex(System.Drawing.Color.FromArgb(aR, aG, aB), ColorIndex.COLOR_PERSO);
+                    front = new ColorIndex(System.Drawing.Color.FromArgb(aR, aG, aB), ColorIndex.COLOR_PERSO);
                 }
-                ColorIndex couleur2;
+                ColorIndex back;
                 if (Couleur1.Back.isDefault)
-                    couleur2 = Couleur2.Back;
+                    back = Couleur2.Back;
                 else if (Couleur2.Back.isDefault)
-                    couleur2 = Couleur1.Back;
+                    back = Couleur1.Back;
                 else if (numero_segment == 0)
-                    couleur2 = Couleur1.Back;
+                    back = Couleur1.Back;
                 else
                 {
                     int aR = numero_segment * (Couleur2.Back.Color.R - Couleur1.Back.Color.R) / (nb - 1) + Couleur1.Back.Color.R;
                     int aG = numero_segment * (Couleur2.Back.Color.G - Couleur1.Back.Color.G) / (nb - 1) + Couleur1.Back.Color.G;
                     int aB = numero_segment * (Couleur2.Back.Color.B - Couleur1.Back.Color.B) / (nb - 1) + Couleur1.Back.Color.B;
-                    couleur2 = new ColorIndex(System.Drawing.Color.FromArgb(aR, aG, aB), ColorIndex.COLOR_PERSO);
+                    back = new ColorIndex(System.Drawing.Color.FromArgb(aR, aG, aB), ColorIndex.COLOR_PERSO);
                 }
-                return new ColorText(couleur, couleur2);
+                return new ColorText(front, back);
             }
         }
 
